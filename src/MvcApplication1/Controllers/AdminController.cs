@@ -1,0 +1,66 @@
+using MvcApplication1.Models;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+
+namespace MvcApplication1.Controllers
+{
+    public class AdminController : Controller
+    {
+        private Iadmin Ia;
+        Database1Entities4 dx = new Database1Entities4();
+        public AdminController(Iadmin I)
+        {
+            Ia = I;
+        }
+        // GET: Admin
+        public ActionResult CheckAdmin()
+        {
+            string name = Request["Name"];
+            string pass = Request["Password"];
+            Admin ad = Ia.checkAdmin(name);
+            if (ad != null && ad.Name != null && ad.Password == pass)
+            {
+                return RedirectToAction("menu");
+            }
+            return RedirectToAction("index", "Student");
+        }
+        public ActionResult menu()
+        {
+            return View();
+        }
+        public ActionResult signin()
+        {
+            return View();
+        }
+        public ActionResult GetId()
+        {
+            return View();
+        }
+        public ActionResult viewapplication(int id)
+        {
+            Student st = Ia.viewapplication(id);
+            if (st != null)
+                return View(st);
+            else
+                return RedirectToAction("GetId");
+        }
+        public ActionResult deleteapplication()
+        {
+            Database1Entities4 db1 = new Database1Entities4();
+            int v = int.Parse(Request["ID"]);
+            Student st = db1.Students.Find(v);
+            db1.Students.Remove(st);
+            db1.SaveChanges();
+            return RedirectToAction("remove");
+        }
+        public ActionResult remove()
+        {
+            return View();
+        }
+        public ActionResult DeleteId()
+        {
+            return View();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Web;
+
+namespace MvcApplication1.Models
+{
+    public class Adminclass:Iadmin
+    {
+        public Admin checkAdmin(string name)
+        {
+            Admin ad = new Admin();
+            if (name.Equals("Morgan"))
+            {
+                ad.Name = name;
+                ad.Password = "1234";
+            }
+            else
+                return ad;
+            return ad;
+        }
+        public Student viewapplication(int id)
+        {
+            Student st;
+            using (Database1Entities4 dx = new Database1Entities4())
+            {
+                st = dx.Students.Find(id);
+            }
+            return st;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MvcApplication1.Models
+{
+    public interface Iadmin
+    {
+        Admin checkAdmin(string name);
+        Student viewapplication(int id);
+    }
+}

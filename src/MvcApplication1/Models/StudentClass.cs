@@ -1,0 +1,37 @@
+using System;
+using System.Linq;
+using System.Web;
+
+namespace MvcApplication1.Models
+{
+    public class StudentClass:Istudent
+    {
+        public void registr(Student s)
+        {
+            using(Database1Entities4 db = new Database1Entities4())
+            {
+                db.Students.Add(s);
+                db.SaveChanges();
+            }
+        }
+        public Student checkUSer(string name)
+        {
+            using (Database1Entities4 db1 = new Database1Entities4())
+            {
+                Student st = db1.Students.First(x => x.Name.Equals(name));
+                return st;
+            }
+
+        }
+        public Student search(string name)
+        {
+            using (Database1Entities4 db1 = new Database1Entities4())
+            {
+                Student st1 = db1.Students.First(x => x.Name.Equals(name));
+                return st1;
+            }
+
+
+        }
+    }
+}
