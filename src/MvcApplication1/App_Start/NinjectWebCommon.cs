@@ -6,6 +6,8 @@ using Microsoft.Web.Infrastructure.DynamicModuleHelper;
 using Ninject;
 using Ninject.Web.Common;
 
+[assembly: System.Web.PreApplicationStartMethod(typeof(MvcApplication1.App_Start.NinjectWebCommon), "Start")]
+
 namespace MvcApplication1.App_Start
 {
     public static class NinjectWebCommon 

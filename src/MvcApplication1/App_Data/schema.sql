@@ -1,0 +1,1 @@
+CREATE TABLE IF NOT EXISTS "Students" ("ID" serial PRIMARY KEY, "Name" text);

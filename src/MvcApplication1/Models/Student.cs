@@ -1,0 +1,8 @@
+namespace MvcApplication1.Models
+{
+    public partial class Student
+    {
+        public int ID { get; set; }
+        public string Name { get; set; }
+    }
+}
