@@ -21,9 +21,9 @@ namespace Ninject
 
         public object Get(Type service)
         {
-            var constructor = service.GetConstructors().FirstOrDefault();
             if (bindings.TryGetValue(service, out var binding))
                 return binding(this);
+            var constructor = service.GetConstructors().FirstOrDefault();
             if (service.IsAbstract || constructor == null)
                 return null;
             return constructor.Invoke(constructor.GetParameters().Select(p => Get(p.ParameterType)).ToArray());
