@@ -1,7 +1,6 @@
 using System.Web.Http;
 using System.Web.Mvc;
 using System.Web.Routing;
-using MvcApplication1.App_Start;
 
 namespace MvcApplication1
 {
@@ -9,7 +8,6 @@ namespace MvcApplication1
     {
         protected void Application_Start()
         {
-            AreaRegistration.RegisterAllAreas();
             WebApiConfig.Register(GlobalConfiguration.Configuration);
             FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
             RouteConfig.RegisterRoutes(RouteTable.Routes);
@@ -17,7 +15,7 @@ namespace MvcApplication1
 
         protected void Application_End()
         {
-            NinjectWebCommon.Stop();
+            App_Start.NinjectWebCommon.Stop();
         }
     }
 }

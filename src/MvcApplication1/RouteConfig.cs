@@ -7,11 +7,7 @@ namespace MvcApplication1
     {
         public static void RegisterRoutes(RouteCollection routes)
         {
-            routes.MapRoute(
-                name: "Default",
-                url: "{controller}/{action}/{id}",
-                defaults: new { controller = "Student", action = "Index", id = UrlParameter.Optional }
-            );
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Student", action = "Index", id = UrlParameter.Optional });
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for EntityFramework6.Npgsql, not served here: turns this program's command trees into PostgreSQL SQL.
+// Stand-in for EntityFramework6.Npgsql, not served here: writes this program's PostgreSQL SQL.
 using System;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
@@ -83,8 +83,6 @@ namespace Npgsql
                     return "@" + parameter.ParameterName;
                 case DbConstantExpression constant:
                     return "@" + command.Parameters.AddWithValue("constant" + command.Parameters.Count, constant.Value).ParameterName;
-                case DbNullExpression _:
-                    return "NULL";
                 case DbIsNullExpression isNull:
                     return "(" + Sql(isNull.Argument) + " IS NULL)";
                 case DbComparisonExpression _ when expression.ExpressionKind == DbExpressionKind.Equals:

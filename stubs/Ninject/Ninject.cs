@@ -15,14 +15,14 @@ namespace Ninject
 
     public class StandardKernel : IKernel
     {
-        internal readonly Dictionary<Type, Func<IKernel, object>> bindings = new Dictionary<Type, Func<IKernel, object>>();
+        internal readonly Dictionary<Type, Func<object>> bindings = new Dictionary<Type, Func<object>>();
 
         public BindingBuilder<T> Bind<T>() => new BindingBuilder<T> { kernel = this };
 
         public object Get(Type service)
         {
             if (bindings.TryGetValue(service, out var binding))
-                return binding(this);
+                return binding();
             var constructor = service.GetConstructors().FirstOrDefault();
             if (service.IsAbstract || constructor == null)
                 return null;
@@ -36,9 +36,9 @@ namespace Ninject
     {
         internal StandardKernel kernel;
 
-        public void To<TImplementation>() where TImplementation : T => kernel.bindings[typeof(T)] = context => context.Get(typeof(TImplementation));
+        public void To<TImplementation>() where TImplementation : T => kernel.bindings[typeof(T)] = () => kernel.Get(typeof(TImplementation));
 
-        public void ToMethod(Func<IKernel, T> method) => kernel.bindings[typeof(T)] = context => method(context);
+        public void ToMethod(Func<IKernel, T> method) => kernel.bindings[typeof(T)] = () => method(kernel);
     }
 }
 
@@ -61,15 +61,12 @@ namespace Ninject.Web.Common
 
     public class OnePerRequestHttpModule : IHttpModule
     {
-        public virtual void Init(HttpApplication context) { }
+        public void Init(HttpApplication context) { }
 
         public void Dispose() { }
     }
 
     public class HttpApplicationInitializationHttpModule : OnePerRequestHttpModule { }
 
-    public class NinjectHttpModule : OnePerRequestHttpModule
-    {
-        public override void Init(HttpApplication context) => ((IHttpModule)new Bootstrapper().Kernel.Get(typeof(IHttpModule))).Init(context);
-    }
+    public class NinjectHttpModule : OnePerRequestHttpModule { }
 }

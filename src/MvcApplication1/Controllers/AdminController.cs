@@ -2,6 +2,7 @@ using MvcApplication1.Models;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Security;
 
 namespace MvcApplication1.Controllers
 {
@@ -21,6 +22,7 @@ namespace MvcApplication1.Controllers
             Admin ad = Ia.checkAdmin(name);
             if (ad != null && ad.Name != null && ad.Password == pass)
             {
+                FormsAuthentication.SetAuthCookie(name, false);
                 return RedirectToAction("menu");
             }
             return RedirectToAction("index", "Student");
@@ -37,6 +39,7 @@ namespace MvcApplication1.Controllers
         {
             return View();
         }
+        [Authorize]
         public ActionResult viewapplication(int id)
         {
             Student st = Ia.viewapplication(id);
@@ -45,6 +48,9 @@ namespace MvcApplication1.Controllers
             else
                 return RedirectToAction("GetId");
         }
+        [Authorize]
+        [HttpPost]
+        [ValidateAntiForgeryToken()]
         public ActionResult deleteapplication()
         {
             Database1Entities4 db1 = new Database1Entities4();

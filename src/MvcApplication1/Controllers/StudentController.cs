@@ -7,7 +7,7 @@ namespace MvcApplication1.Controllers
 {
     public class StudentController : Controller
     {
-        private int rollNo;
+        private static int rollNo;
         private Istudent o;
         public StudentController(Istudent i)
         {
@@ -68,8 +68,7 @@ namespace MvcApplication1.Controllers
         }
         public ActionResult rollno()
         {
-            rollNo++;
-            ViewBag.rol = rollNo;
+            ViewBag.rol = System.Threading.Interlocked.Increment(ref rollNo);
             Student s = (Student)Session["userProfile"];
             return View(s);
             

@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Web.Configuration;
 
 namespace MvcApplication1.Models
 {
@@ -8,10 +9,10 @@ namespace MvcApplication1.Models
         public Admin checkAdmin(string name)
         {
             Admin ad = new Admin();
-            if (name.Equals("Morgan"))
+            if (name.Equals(WebConfigurationManager.AppSettings["AdminName"]))
             {
                 ad.Name = name;
-                ad.Password = "1234";
+                ad.Password = WebConfigurationManager.AppSettings["AdminPassword"];
             }
             else
                 return ad;
