@@ -46,7 +46,7 @@ namespace MvcApplication1.Controllers
             if(ModelState.IsValid)
             {
                 Session["userProfile"] = s;
-                o.registr(s);
+                o.register(s);
                 return RedirectToAction("viewslip");
             }
             return View(s);
@@ -57,7 +57,7 @@ namespace MvcApplication1.Controllers
             try
             {
                 string name = Request["name"];
-                o.checkUSer(name);
+                o.checkUser(name);
                 return Json(true, JsonRequestBehavior.AllowGet);
                 
             }

@@ -2,8 +2,8 @@ namespace MvcApplication1.Models
 {
     public interface Istudent
     {
-        void registr(Student s);
-        Student checkUSer(string name);
+        void register(Student s);
+        Student checkUser(string name);
         Student search(string name);
     }
 }

@@ -6,7 +6,7 @@ namespace MvcApplication1.Models
 {
     public class StudentClass:Istudent
     {
-        public void registr(Student s)
+        public void register(Student s)
         {
             using(Database1Entities4 db = new Database1Entities4())
             {
@@ -14,7 +14,7 @@ namespace MvcApplication1.Models
                 db.SaveChanges();
             }
         }
-        public Student checkUSer(string name)
+        public Student checkUser(string name)
         {
             using (Database1Entities4 db1 = new Database1Entities4())
             {
