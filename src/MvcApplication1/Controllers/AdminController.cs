@@ -54,8 +54,7 @@ namespace MvcApplication1.Controllers
         public ActionResult deleteapplication()
         {
             Database1Entities4 db1 = new Database1Entities4();
-            int v = int.Parse(Request["ID"]);
-            Student st = db1.Students.Find(v);
+            Student st = db1.Students.Find(int.Parse(Request["ID"]));
             db1.Students.Remove(st);
             db1.SaveChanges();
             return RedirectToAction("remove");

@@ -20,12 +20,10 @@ namespace MvcApplication1.Models
         }
         public Student viewapplication(int id)
         {
-            Student st;
             using (Database1Entities4 dx = new Database1Entities4())
             {
-                st = dx.Students.Find(id);
+                return dx.Students.Find(id);
             }
-            return st;
         }
     }
 }

@@ -18,8 +18,7 @@ namespace MvcApplication1.Models
         {
             using (Database1Entities4 db1 = new Database1Entities4())
             {
-                Student st = db1.Students.First(x => x.Name.Equals(name));
-                return st;
+                return db1.Students.First(x => x.Name.Equals(name));
             }
 
         }
@@ -27,8 +26,7 @@ namespace MvcApplication1.Models
         {
             using (Database1Entities4 db1 = new Database1Entities4())
             {
-                Student st1 = db1.Students.First(x => x.Name.Equals(name));
-                return st1;
+                return db1.Students.First(x => x.Name.Equals(name));
             }
 
 
