@@ -8,18 +8,18 @@ namespace MvcApplication1.Controllers
 {
     public class AdminController : Controller
     {
-        private Iadmin Ia;
+        private Iadmin admin;
         Database1Entities4 dx = new Database1Entities4();
-        public AdminController(Iadmin I)
+        public AdminController(Iadmin admin)
         {
-            Ia = I;
+            this.admin = admin;
         }
         // GET: Admin
         public ActionResult CheckAdmin()
         {
             string name = Request["Name"];
             string pass = Request["Password"];
-            Admin ad = Ia.checkAdmin(name);
+            Admin ad = admin.checkAdmin(name);
             if (ad != null && ad.Name != null && ad.Password == pass)
             {
                 FormsAuthentication.SetAuthCookie(name, false);
@@ -42,7 +42,7 @@ namespace MvcApplication1.Controllers
         [Authorize]
         public ActionResult viewapplication(int id)
         {
-            Student st = Ia.viewapplication(id);
+            Student st = admin.viewapplication(id);
             if (st != null)
                 return View(st);
             else

@@ -8,10 +8,10 @@ namespace MvcApplication1.Controllers
     public class StudentController : Controller
     {
         private static int rollNo;
-        private Istudent o;
-        public StudentController(Istudent i)
+        private Istudent student;
+        public StudentController(Istudent student)
         {
-            o = i;
+            this.student = student;
         }
         // GET: Student
         public ActionResult Index()
@@ -46,7 +46,7 @@ namespace MvcApplication1.Controllers
             if(ModelState.IsValid)
             {
                 Session["userProfile"] = s;
-                o.register(s);
+                student.register(s);
                 return RedirectToAction("viewslip");
             }
             return View(s);
@@ -57,7 +57,7 @@ namespace MvcApplication1.Controllers
             try
             {
                 string name = Request["name"];
-                o.checkUser(name);
+                student.checkUser(name);
                 return Json(true, JsonRequestBehavior.AllowGet);
                 
             }
@@ -82,7 +82,7 @@ namespace MvcApplication1.Controllers
             try
             {
                 string name = Request["name"];
-                o.search(name);
+                student.search(name);
                 return Json(true, JsonRequestBehavior.AllowGet);
 
             }
