@@ -68,7 +68,7 @@ namespace MvcApplication1.Controllers
         }
         public ActionResult rollno()
         {
-            ViewBag.rol = System.Threading.Interlocked.Increment(ref rollNo);
+            ViewBag.rollNo = System.Threading.Interlocked.Increment(ref rollNo);
             Student s = (Student)Session["userProfile"];
             return View(s);
             
